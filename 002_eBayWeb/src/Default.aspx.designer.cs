@@ -1,0 +1,8 @@
+namespace eBayWeb {
+    
+    
+    public partial class Default {
+        
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    }
+}

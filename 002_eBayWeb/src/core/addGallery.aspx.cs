@@ -1,0 +1,65 @@
+using System;
+using System.Collections.Generic;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+
+namespace eBayWeb.core
+{
+    public partial class addGallery : System.Web.UI.Page
+    {
+        templateBuilderLogic bgl = new templateBuilderLogic();
+
+
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            getGallerires(trViewGallery2, "gallery2");
+            getGallerires(trViewGallery3, "gallery3");
+
+
+
+           
+
+            //set help link
+            HyperLink LinkHelp = Master.FindControl("hLinkHelp") as HyperLink;
+            LinkHelp.NavigateUrl = @"~/help/usingAddGallery.aspx";
+
+
+        }
+
+
+
+        public void getGallerires(TreeView trView, String galleryName)
+        {
+
+            List<String> fileNames = bgl.getFiles(Server.MapPath("~/savedGalleries/" + galleryName + "/"));
+
+            foreach (var item in fileNames)
+            {
+                TreeNode node = new TreeNode();
+                //find the extension at the end: ".html"
+                int lastDot = item.LastIndexOf(".");
+
+                node.ImageUrl = "~/images/gallery-icon.gif";
+
+                //set the text to a substring. eliminating the extension
+                node.Text = item.Remove(lastDot);
+
+                //link the node to the gallery preview
+                String selected1 = item.Remove(lastDot);
+                
+                node.NavigateUrl = "~/core/previewGallery.aspx?selected=" + galleryName + "&file=" + selected1;
+
+
+                //add node to the view
+                trView.Nodes.Add(node);
+
+            }
+        }
+
+
+
+
+    }
+}

@@ -1,0 +1,78 @@
+using System;
+using System.Collections.Generic;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using eBayWeb.masterPages;
+using HtmlAgilityPack;
+
+namespace eBayWeb.core
+{
+    public partial class galleryLocation : System.Web.UI.Page
+    {
+        templateBuilderLogic bgl = new templateBuilderLogic();
+
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+
+
+            if (!Page.IsPostBack)
+            {
+                if (Session["templateBody"] != null)
+                {
+                    String mytext = Session["templateBody"].ToString();
+                    txtEditor.Text = mytext;
+                }
+            }
+
+            //set help link
+            HyperLink LinkHelp = Master.FindControl("hLinkHelp") as HyperLink;
+            LinkHelp.NavigateUrl = @"~/help/usingGalleryLocation.aspx";
+        }
+
+        protected void btnStep5Next_Click(object sender, EventArgs e)
+        {
+
+            string formCode = txtEditor.Text;
+            if (formCode == "")
+            {
+                return;
+            }
+
+            formCode = bgl.formatMarkup(formCode);
+            Session["templateBody"] = formCode;
+
+            String imgList = Session["imageList"].ToString();
+            //load the list of images that are currently being used and parse them into their own list items
+            List<String> myImages = bgl.parseURLs(imgList);
+
+
+            String coreCode = "";
+            //check the 2 way button
+            if (Request.QueryString["selected"] == "gallery2")
+            {
+                coreCode = bgl.buildGallery2(myImages, formCode);
+            }
+
+
+
+            //check the 3 way button
+            if (Request.QueryString["selected"] == "gallery3")
+            {
+                coreCode = bgl.buildGallery3(myImages, formCode);
+
+            }
+
+            Session["templateBody"] = coreCode;
+
+            Response.Redirect("templateBuilder.aspx");
+
+        }//end method
+
+
+    }
+
+
+
+}
