@@ -117,9 +117,9 @@ namespace eBayWeb.core
                 string tmpStore = "";
                 if (storeType.Contains("folder"))
                 {
-                    // Keeps the leading backslash of the folder name, for example "\shoes". It is
+                    // Keeps the leading separator of the folder name, for example "/shoes". It is
                     // stripped further down, after the link has been built from the full path.
-                    tmpStore = store.Substring(store.LastIndexOf("\\"));
+                    tmpStore = store.Substring(store.LastIndexOf(Path.DirectorySeparatorChar));
 
                     // Assumes the physical path contains "savedProducts". If it does not, IndexOf
                     // returns -1 and Substring throws.
@@ -136,7 +136,7 @@ namespace eBayWeb.core
                 }
 
                 //we dont want to see the slashes in all their glory
-                tmpStore = tmpStore.Replace("\\", "");
+                tmpStore = tmpStore.Replace(Path.DirectorySeparatorChar.ToString(), "");
 
                 dr["storeName"] = tmpStore.Replace(".html", "");
                 dr["storeType"] = storeType;
@@ -199,7 +199,7 @@ namespace eBayWeb.core
                 string curTarget = Server.MapPath(target);
 
                 // The store name is joined with no separator, so it relies on MapPath of a target
-                // ending in "/" returning a path that ends in a backslash.
+                // ending in "/" returning a path that ends in the system's separator.
                 Directory.CreateDirectory(curTarget + storeName);
 
                 loadStores(target);
@@ -275,11 +275,11 @@ namespace eBayWeb.core
             // we strip off the last directory name and then compare ...nothing happens if they are not the same..
             // if they are the same then post an error....
             string srcPathTmp = sourcePath.Substring(0, sourcePath.Length - 1);
-            srcPathTmp = srcPathTmp.Substring(0, srcPathTmp.LastIndexOf("\\") + 1);
+            srcPathTmp = srcPathTmp.Substring(0, srcPathTmp.LastIndexOf(Path.DirectorySeparatorChar) + 1);
 
-            if (!targetPath.EndsWith("\\"))
+            if (!targetPath.EndsWith(Path.DirectorySeparatorChar.ToString()))
             {
-                targetPath = targetPath + "\\";
+                targetPath = targetPath + Path.DirectorySeparatorChar;
             }
 
             // Moving an item into the folder it already lives in shows the error dialog and moves
@@ -301,7 +301,7 @@ namespace eBayWeb.core
                 }
                 else
                 {
-                    ret = bgl.moveFolder(sourcePath, targetPath + itemToMove + "\\");
+                    ret = bgl.moveFolder(sourcePath, targetPath + itemToMove + Path.DirectorySeparatorChar);
                 }
 
                 mPopUpMove.Hide();
@@ -345,13 +345,13 @@ namespace eBayWeb.core
 
         /// <summary>
         /// Compares canonical full paths, so a target such as "~/savedProducts/../x/" is rejected
-        /// after GetFullPath resolves the "..". Both sides get exactly one trailing backslash, so a
+        /// after GetFullPath resolves the "..". Both sides get exactly one trailing separator, so a
         /// sibling like "savedProductsOld" does not match the base by prefix.
         /// </summary>
         private bool isInsideSavedProducts(string virtualPath)
         {
-            string basePath = Path.GetFullPath(Server.MapPath("~/savedProducts/")).TrimEnd('\\') + "\\";
-            string fullPath = Path.GetFullPath(Server.MapPath(virtualPath)).TrimEnd('\\') + "\\";
+            string basePath = Path.GetFullPath(Server.MapPath("~/savedProducts/")).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+            string fullPath = Path.GetFullPath(Server.MapPath(virtualPath)).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
             return fullPath.StartsWith(basePath, StringComparison.OrdinalIgnoreCase);
         }
     }
