@@ -7,6 +7,7 @@ PORT="${PORT:-8080}"
 FCGI_PORT="${FCGI_PORT:-$((PORT + 1000))}"
 SITE="$PWD/002_eBayWeb/src"
 RUN="$(mktemp -d)"
+chmod 755 "$RUN"   # nginx workers keep request bodies there
 
 dotnet build "$SITE/eBayWeb.csproj" -nologo -v q
 

@@ -10,7 +10,7 @@
     <h3><asp:Label ID="Label2" runat="server" Text="<%$ Resources:Zepto, dialogCapSaveProd %>" /></h3>
     <p><asp:Label ID="Label3" runat="server" Text="<%$ Resources:Zepto, dialogSaveEnterProdName %>" /> <asp:TextBox ID="txtProductName" runat="server" /></p>
     <p><asp:Label ID="Label4" runat="server" Text="<%$ Resources:Zepto, dialogSaveSelectDestination %>" /></p>
-    <asp:TreeView ID="trViewStores" runat="server" ExpandDepth="0" OnTreeNodePopulate="trViewStores_TreeNodePopulate">
+    <asp:TreeView ID="trViewStores" runat="server" ExpandDepth="0" SelectedNodeStyle-Font-Bold="true" OnTreeNodePopulate="trViewStores_TreeNodePopulate">
         <Nodes>
             <asp:TreeNode Text="Pages" Value="Pages" PopulateOnDemand="true" />
         </Nodes>

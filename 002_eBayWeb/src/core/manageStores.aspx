@@ -47,7 +47,7 @@
             <ContentTemplate>
                 <asp:Panel ID="pnlExistingStores" runat="server">
                     <asp:Literal ID="Literal2" runat="server" Text="<%$ Resources:Zepto, dialogSaveSelectDestination %>" />
-                    <asp:TreeView ID="trViewProduct" runat="server" ExpandDepth="0" OnTreeNodePopulate="trViewProduct_TreeNodePopulate" OnSelectedNodeChanged="trViewProduct_SelectedNodeChanged">
+                    <asp:TreeView ID="trViewProduct" runat="server" ExpandDepth="0" SelectedNodeStyle-Font-Bold="true" OnTreeNodePopulate="trViewProduct_TreeNodePopulate" OnSelectedNodeChanged="trViewProduct_SelectedNodeChanged">
                         <Nodes>
                             <asp:TreeNode Text="Pages" Value="Pages" PopulateOnDemand="true" />
                         </Nodes>
