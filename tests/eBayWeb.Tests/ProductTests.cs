@@ -75,6 +75,7 @@ namespace eBayWeb.Tests
 
             browser.Get("core/manageStores.aspx?target=~/savedProducts/" + store + "/");
             Assert.Contains(">My Page</a>", browser.Html);
+            Assert.Contains("previewSaved.aspx?selected=~/savedProducts/" + store + "/My Page\"", browser.Get("core/Default.aspx").Html);
 
             string template = site.NewName("templates", ".html");
             FinalStepWith("<p>template</p>").Click(Body + "btnSaveTemplate", Body + "txtTemplateName", template);
