@@ -63,6 +63,15 @@ namespace eBayWeb
             return true;
         }
 
+        /// <summary>
+        /// Whether a path, once ".." segments are resolved, lies inside the folder
+        /// </summary>
+        public Boolean isInsideFolder(String folder, String path)
+        {
+            String folderFull = Path.GetFullPath(folder).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+            return Path.GetFullPath(path).StartsWith(folderFull, StringComparison.OrdinalIgnoreCase);
+        }
+
         public Boolean DeleteStore(String path)
         {
             if (!Directory.Exists(path))

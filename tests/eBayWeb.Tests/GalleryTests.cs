@@ -96,6 +96,23 @@ namespace eBayWeb.Tests
             browser.Click(Body + "btnDel");
             Assert.EndsWith("/core/Default.aspx", browser.Url.AbsolutePath);
             Assert.False(File.Exists(site.PathOf("savedGalleries/gallery3", name + ".html")));
+
+            string template = site.NewName("templates", ".html");
+            File.WriteAllText(site.PathOf("templates", template + ".html"), "<p>template</p>");
+            browser.Get("core/previewGallery.aspx?selected=gallery3&file=../../templates/" + template).Click(Body + "btnDel");
+            Assert.True(File.Exists(site.PathOf("templates", template + ".html")));
+        }
+
+        [Fact]
+        public void GalleryStepsReachedWithoutTheStepBeforeLeadBackToIt()
+        {
+            var browser = new Browser(site).Get("core/galleryThumb.aspx").Click(Body + "btnStepNext");
+            Assert.EndsWith("/core/addGallery.aspx", browser.Url.AbsolutePath);
+
+            browser.Get("core/galleryLocation.aspx?selected=gallery2").Click(Body + "btnStep5Next", Body + "txtEditor", "<p>kept</p>");
+            Assert.EndsWith("/core/chooseImages.aspx", browser.Url.AbsolutePath);
+            browser.Click(Body + "btnStep5Next", Body + "addedImages", "http://a/1.jpg");
+            Assert.Equal("<p>kept</p>", browser.Text("ctl00_bodyHolder_txtEditor"));
         }
     }
 }

@@ -60,11 +60,12 @@ namespace eBayWeb.Tests
         }
 
         [Fact]
-        public void ClearResetsTheActiveProduct()
+        public void ActiveProductIsTheUsersOwnAndClearResetsIt()
         {
             var browser = new Browser(site).Get("core/newProductChoice.aspx");
             browser.PostBack("ctl00$bodyHolder$lbtnFromScratch", "");
             Assert.Equal("New Product", browser.Text("ctl00_linkTemplate"));
+            Assert.Equal("none", new Browser(site).Get("core/Default.aspx").Text("ctl00_linkTemplate"));
 
             browser.PostBack("ctl00$lbtnClear", "");
             Assert.EndsWith("/core/Default.aspx", browser.Url.AbsolutePath);

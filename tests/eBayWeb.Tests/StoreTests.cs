@@ -133,6 +133,11 @@ namespace eBayWeb.Tests
 
             browser.Get("core/" + link).Click(Body + "btnDel");
             Assert.False(File.Exists(site.PathOf("savedProducts", store + "/page.html")));
+
+            string template = site.NewName("templates", ".html");
+            File.WriteAllText(site.PathOf("templates", template + ".html"), "<p>template</p>");
+            browser.Get("core/previewSaved.aspx?selected=~/templates/" + template).Click(Body + "btnDel");
+            Assert.True(File.Exists(site.PathOf("templates", template + ".html")));
         }
     }
 }

@@ -40,6 +40,11 @@ namespace eBayWeb.Tests
             Assert.EndsWith("/core/Default.aspx", browser.Url.AbsolutePath);
             Assert.False(File.Exists(site.PathOf("templates", first + ".html")));
             Assert.DoesNotContain("selectedTemplate=" + first + "\"", browser.Get("core/selectTemplate.aspx").Html);
+
+            string gallery = site.NewName("savedGalleries/gallery2", ".html");
+            File.WriteAllText(site.PathOf("savedGalleries/gallery2", gallery + ".html"), "<img src=\"http://a/1.jpg\">");
+            browser.Get("core/prepareTemplate.aspx?selectedTemplate=../savedGalleries/gallery2/" + gallery).Click(Body + "btnDel");
+            Assert.True(File.Exists(site.PathOf("savedGalleries/gallery2", gallery + ".html")));
         }
     }
 }

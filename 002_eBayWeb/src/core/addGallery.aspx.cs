@@ -49,7 +49,7 @@ namespace eBayWeb.core
                 //link the node to the gallery preview
                 String selected1 = item.Remove(lastDot);
                 
-                node.NavigateUrl = "~/core/previewGallery.aspx?selected=" + galleryName + "&file=" + selected1;
+                node.NavigateUrl = "~/core/previewGallery.aspx?selected=" + galleryName + "&file=" + Server.UrlEncode(selected1);
 
 
                 //add node to the view

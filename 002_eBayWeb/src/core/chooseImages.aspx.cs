@@ -138,6 +138,7 @@ namespace eBayWeb.core
             {
                 return;
             }
+            doc.OptionEmptyCollection = true;//a gallery with no images gives an empty list, not null
             doc.Load(pathOfFile);
             HtmlNodeCollection imageNodes = doc.DocumentNode.SelectNodes("//img");
             List<String> images=new List<String>();
@@ -174,7 +175,7 @@ namespace eBayWeb.core
             {
                 //concat querystring
                 String tempTargetName = txtGalleryName.Text;
-                Response.Redirect("~/core/chooseImages.aspx?"+rcvQry+"&file="+tempTargetName);//if the update is needed
+                Response.Redirect("~/core/chooseImages.aspx?"+rcvQry+"&file="+Server.UrlEncode(tempTargetName));//if the update is needed
             }
             else
             {

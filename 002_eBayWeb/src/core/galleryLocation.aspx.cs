@@ -43,6 +43,11 @@ namespace eBayWeb.core
             formCode = bgl.formatMarkup(formCode);
             Session["templateBody"] = formCode;
 
+            if (Session["imageList"] == null)
+            {
+                //no images were chosen (or the session has expired): go back to choose them, the text is kept
+                Response.Redirect("chooseImages.aspx?selected=" + Request.QueryString["selected"]);
+            }
             String imgList = Session["imageList"].ToString();
             //load the list of images that are currently being used and parse them into their own list items
             List<String> myImages = bgl.parseURLs(imgList);

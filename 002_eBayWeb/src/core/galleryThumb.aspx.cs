@@ -23,6 +23,11 @@ namespace eBayWeb.core
 
         protected void btnStepNext_Click(object sender, EventArgs e) //@Next Button
         {
+            if (Request.QueryString["selected"] == null)
+            {
+                //no gallery was chosen: go back to choose one
+                Response.Redirect("~/core/addGallery.aspx");
+            }
             string selectedGallery = Request.QueryString["selected"].ToString();     
             Response.Redirect("~/core/chooseImages.aspx?selected="+selectedGallery);
         }

@@ -29,8 +29,8 @@ namespace eBayWeb.core
             String savedName = Request.QueryString["selectedTemplate"].ToString();
             String location = Server.MapPath("~/templates/" + savedName + ".html");
 
-            //Using the bgl tool we will delete the file
-            Boolean wasDeleted = bgl.deleteFile(location);
+            //Using the bgl tool we will delete the file, if it is one of the templates
+            Boolean wasDeleted = bgl.isInsideFolder(Server.MapPath("~/templates/"), location) && bgl.deleteFile(location);
 
             //check to see if this worked
             if (wasDeleted)

@@ -21,7 +21,7 @@ namespace eBayWeb.core
 
                 String fullGalleryName = Request.QueryString["file"].ToString();
                 String selectedGallery = Request.QueryString["selected"].ToString();
-                String galleryLocationFile = "../savedGalleries/" + selectedGallery + "/" + fullGalleryName + ".html";
+                String galleryLocationFile = "../savedGalleries/" + selectedGallery + "/" + Uri.EscapeDataString(fullGalleryName) + ".html";
                 lblGalleryName.Text = fullGalleryName;
                 iframeSavedPreview.Attributes.Add("src", galleryLocationFile);
 
@@ -36,8 +36,8 @@ namespace eBayWeb.core
             String galleryLocationFile = "~/savedGalleries/" + selectedGallery + "/" + fullGalleryName + ".html";
             String mapPath = Server.MapPath(galleryLocationFile);
 
-            //Using the bgl tool we will delete the file
-            Boolean wasDeleted = bgl.deleteFile(mapPath);
+            //Using the bgl tool we will delete the file, if it is one of the saved galleries
+            Boolean wasDeleted = bgl.isInsideFolder(Server.MapPath("~/savedGalleries/"), mapPath) && bgl.deleteFile(mapPath);
 
             //check to see if this worked
             if (wasDeleted)
@@ -52,7 +52,7 @@ namespace eBayWeb.core
             String fullGalleryName = Request.QueryString["file"].ToString();
             String selectedGallery = Request.QueryString["selected"].ToString();
 
-            string locationLink = "~/core/chooseImages.aspx?selected=" + selectedGallery + "&file=" + fullGalleryName;
+            string locationLink = "~/core/chooseImages.aspx?selected=" + selectedGallery + "&file=" + Server.UrlEncode(fullGalleryName);
 
             Response.Redirect(locationLink);
         }

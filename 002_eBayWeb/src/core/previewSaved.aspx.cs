@@ -38,8 +38,8 @@ namespace eBayWeb.core
         {
             String savedName = Server.MapPath(Request.QueryString["selected"].ToString() + ".html");
 
-            //Using the bgl tool we will delete the file
-            Boolean wasDeleted = bgl.deleteFile(savedName);
+            //Using the bgl tool we will delete the file, if it is one of the saved pages
+            Boolean wasDeleted = bgl.isInsideFolder(Server.MapPath("~/savedProducts/"), savedName) && bgl.deleteFile(savedName);
 
             //check to see if this worked
             if (wasDeleted)

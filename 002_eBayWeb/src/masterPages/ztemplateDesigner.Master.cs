@@ -11,9 +11,22 @@ namespace eBayWeb.masterPages
 {
     public partial class ztemplateDesigner : System.Web.UI.MasterPage
     {
-        public static String productName = "";
-        public static String productType = "";
-        public static String fullPath = "";
+        // The active product is each user's own, so it is kept in the session
+        public static String productName
+        {
+            get { return (String)HttpContext.Current.Session["productName"] ?? ""; }
+            set { HttpContext.Current.Session["productName"] = value; }
+        }
+        public static String productType
+        {
+            get { return (String)HttpContext.Current.Session["productType"] ?? ""; }
+            set { HttpContext.Current.Session["productType"] = value; }
+        }
+        public static String fullPath
+        {
+            get { return (String)HttpContext.Current.Session["fullPath"] ?? ""; }
+            set { HttpContext.Current.Session["fullPath"] = value; }
+        }
         templateBuilderLogic bgl = new templateBuilderLogic();
     
         protected void Page_Load(object sender, EventArgs e)
@@ -129,7 +142,7 @@ namespace eBayWeb.masterPages
                     tempNode.Text = imageFile.Remove(loc);
                     abc = imageFile.Remove(loc);
                     tempNode.NavigateUrl = "~/core/previewGallery.aspx?selected=" + element.Value +
-                        "&file=" + abc;
+                        "&file=" + Server.UrlEncode(abc);
                     element.ChildNodes.Add(tempNode);
                     element.Collapse();
                 }
