@@ -134,7 +134,7 @@ namespace eBayWeb.core
             HtmlDocument doc = new HtmlDocument();
             String galleriesFolder = Server.MapPath("~/savedGalleries/");
             String pathOfFile = Server.MapPath("~/savedGalleries/" + selected + "/" + file + ".html");
-            if (!isInsideFolder(galleriesFolder, pathOfFile))
+            if (!bgl.isInsideFolder(galleriesFolder, pathOfFile))
             {
                 return;
             }
@@ -194,13 +194,6 @@ namespace eBayWeb.core
             {
                 return false;
             }
-        }
-
-        private static bool isInsideFolder(String folder, String path)
-        {
-            String baseFull = System.IO.Path.GetFullPath(folder).TrimEnd(System.IO.Path.DirectorySeparatorChar) + System.IO.Path.DirectorySeparatorChar;
-            String full = System.IO.Path.GetFullPath(path);
-            return full.StartsWith(baseFull, StringComparison.OrdinalIgnoreCase);
         }
 
         public void showError(String errorText)
