@@ -5,7 +5,7 @@ set -euo pipefail
 cd "$(dirname "$0")"
 PORT="${PORT:-8080}"
 FCGI_PORT="${FCGI_PORT:-$((PORT + 1000))}"
-SITE="$PWD/002_eBayWeb/src"
+SITE="$PWD/eBayWeb"
 RUN="$(mktemp -d)"
 chmod 755 "$RUN"   # nginx workers keep request bodies there
 

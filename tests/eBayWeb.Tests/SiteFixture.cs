@@ -27,7 +27,7 @@ namespace eBayWeb.Tests
             {
                 root = Path.GetDirectoryName(root.TrimEnd('/'));
             }
-            SiteDir = Path.Combine(root, "002_eBayWeb", "src");
+            SiteDir = Path.Combine(root, "eBayWeb");
             string port = Environment.GetEnvironmentVariable("TEST_PORT") ?? "18080";
             BaseUrl = "http://127.0.0.1:" + port + "/";
 
