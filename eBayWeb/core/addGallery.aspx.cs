@@ -14,8 +14,8 @@ namespace eBayWeb.core
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            getGallerires(trViewGallery2, "gallery2");
-            getGallerires(trViewGallery3, "gallery3");
+            getGalleries(trViewGallery2, "gallery2");
+            getGalleries(trViewGallery3, "gallery3");
 
 
 
@@ -30,7 +30,7 @@ namespace eBayWeb.core
 
 
 
-        public void getGallerires(TreeView trView, String galleryName)
+        public void getGalleries(TreeView trView, String galleryName)
         {
 
             List<String> fileNames = bgl.getFiles(Server.MapPath("~/savedGalleries/" + galleryName + "/"));

@@ -27,9 +27,9 @@ namespace eBayWeb.core
             {
                 if (Request.QueryString.ToString().Contains("file"))//IF THIS IS RECALLED FROM MANAGE GALLERY
                 {
-                    String abc = Request.QueryString["file"].ToString();
+                    String file = Request.QueryString["file"].ToString();
                     String selected = Request.QueryString["selected"].ToString();
-                    this.loadGallery(abc,selected);
+                    this.loadGallery(file,selected);
                 }
             }
             HyperLink linkHelp = (HyperLink)Master.FindControl("hLinkHelp");
