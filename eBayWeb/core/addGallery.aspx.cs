@@ -47,9 +47,7 @@ namespace eBayWeb.core
                 node.Text = item.Remove(lastDot);
 
                 //link the node to the gallery preview
-                String selected1 = item.Remove(lastDot);
-                
-                node.NavigateUrl = "~/core/previewGallery.aspx?selected=" + galleryName + "&file=" + Server.UrlEncode(selected1);
+                node.NavigateUrl = "~/core/previewGallery.aspx?selected=" + galleryName + "&file=" + Server.UrlEncode(node.Text);
 
 
                 //add node to the view

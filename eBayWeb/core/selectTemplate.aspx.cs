@@ -27,8 +27,7 @@ namespace eBayWeb.core
 
 
                 //link the node to the template preview
-                String selected = item.Remove(namePos);
-                node.NavigateUrl = "~/core/prepareTemplate.aspx?selectedTemplate=" + selected;
+                node.NavigateUrl = "~/core/prepareTemplate.aspx?selectedTemplate=" + node.Text;
 
                 //add node to the view
                 trActiveTemplates.Nodes.Add(node);

@@ -19,8 +19,7 @@ namespace eBayWeb.core
             {
                 if (Session["templateBody"] != null)
                 {
-                    String mytext = Session["templateBody"].ToString();
-                    txtEditor.Text = mytext;
+                    txtEditor.Text = Session["templateBody"].ToString();
                 }
             }
         }

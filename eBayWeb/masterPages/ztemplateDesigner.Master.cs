@@ -45,9 +45,9 @@ namespace eBayWeb.masterPages
 
         protected void lbtnClear_Click(object sender, EventArgs e)
         {
-            eBayWeb.masterPages.ztemplateDesigner.productName = "";
-            eBayWeb.masterPages.ztemplateDesigner.productType = "";
-            eBayWeb.masterPages.ztemplateDesigner.fullPath = "";
+            productName = "";
+            productType = "";
+            fullPath = "";
             Session["templateBody"] = "";
             this.setActive();
             Response.Redirect("../core/Default.aspx");
@@ -111,23 +111,18 @@ namespace eBayWeb.masterPages
             List<string> templateList = bgl.getFiles(Server.MapPath("~/templates/"));
             TreeNode tempNode;
             int loc;
-            String abc;
 
             foreach (string file in templateList)
             {
                 tempNode = new TreeNode();
                 loc = file.LastIndexOf(".");
                 tempNode.Text = file.Remove(loc);
-                abc = file.Remove(loc);
-                tempNode.NavigateUrl = "~/core/prepareTemplate.aspx?selectedTemplate=" + abc;
+                tempNode.NavigateUrl = "~/core/prepareTemplate.aspx?selectedTemplate=" + tempNode.Text;
                 tempNode.ImageUrl = "~/images/file-icon.gif";
                 this.trViewTemplate.Nodes.Add(tempNode);
             }
 
 
-            String path;
-
-            path = Server.MapPath("captions.xml");
             this.drpLanguage.SelectedValue = System.Threading.Thread.CurrentThread.CurrentCulture.Name;
 
             //gallery section
@@ -140,9 +135,8 @@ namespace eBayWeb.masterPages
                     loc = imageFile.LastIndexOf(".");
                     tempNode.ImageUrl = "~/images/gallery-icon.gif";
                     tempNode.Text = imageFile.Remove(loc);
-                    abc = imageFile.Remove(loc);
                     tempNode.NavigateUrl = "~/core/previewGallery.aspx?selected=" + element.Value +
-                        "&file=" + Server.UrlEncode(abc);
+                        "&file=" + Server.UrlEncode(tempNode.Text);
                     element.ChildNodes.Add(tempNode);
                     element.Collapse();
                 }
@@ -153,8 +147,7 @@ namespace eBayWeb.masterPages
 
         public void LoadChildNode(TreeNode node)
         {
-            System.IO.DirectoryInfo objDirInfo = null;
-            objDirInfo = new System.IO.DirectoryInfo(node.Value);
+            System.IO.DirectoryInfo objDirInfo = new System.IO.DirectoryInfo(node.Value);
 
             //To add directories in treeview
             TreeNode objNode;
